@@ -350,7 +350,7 @@ namespace QRApp
 			int num = mNumCustomColor;
 			if (mColorList != null)
 			{
-				Reg reg = new Reg(AppData.mRegSubKey, isRead: true);
+				Reg reg = new Reg(AppData.mRegSubKey, write: true);
 				int num2 = 0;
 				while (num2 < num)
 				{
@@ -467,7 +467,7 @@ namespace QRApp
 		private bool showColorDlg(ref System.Drawing.Color color)
 		{
 			bool result = false;
-			Reg reg = new Reg(AppData.mRegSubKey, isRead: true);
+			Reg reg = new Reg(AppData.mRegSubKey, write: true);
 			int num = 16;
 			int[] array = new int[num];
 			for (int i = 0; i < num; i++)

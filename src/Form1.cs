@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using System.DotNetBarcode;
+using static System.DotNetBarcode;
 
 using System.Runtime.InteropServices;
 using System.Diagnostics;
@@ -652,11 +652,11 @@ namespace QRApp
 					// ビットマップ
 					default:
 					case 1:
-						type = SaveFileTypes.Bitmap;
+						type = SaveFileTypes.BitMap;
 						break;
 					// メタファイル
 					case 2:
-						type = SaveFileTypes.Emf;
+						type = SaveFileTypes.MetaFile;
 						break;
 				}
 				

@@ -12,9 +12,8 @@ namespace QRApp
         [STAThread]
         static void Main()
         {
-            // The relative name is resolved against the current working directory, not the
-            // executable's folder, so starting from another directory fails this check.
-            if (!File.Exists("DotNetBarcode.dll"))
+            // The library is looked for in the program's own folder, wherever it is started from.
+            if (!File.Exists(Path.Combine(Application.StartupPath, "DotNetBarcode.dll")))
             {
                 MessageBox.Show(
                     "本プログラムの実行に必要なモジュールが不足しています",
