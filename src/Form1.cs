@@ -641,9 +641,8 @@ namespace QRApp
 			
 			if (dlg.ShowDialog() == DialogResult.OK) {
 				this.mAppData.mSaveDlgFileTypeIndex = dlg.FilterIndex;
-				// This records the process current directory, not the folder taken from
-				// dlg.FileName.
-				this.mAppData.mCurrentDir = Directory.GetCurrentDirectory();
+				// The next save opens in the folder of this one.
+				this.mAppData.mCurrentDir = Path.GetDirectoryName(dlg.FileName);
 				
 				SaveFileTypes type;
 				

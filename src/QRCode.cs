@@ -515,7 +515,7 @@ namespace QRApp
 			{
 				try
 				{
-					bmp.Save(filename);
+					bmp.Save(filename, ImageFormat.Bmp);
 					res = true;
 				}
 				catch (System.Exception err)
@@ -582,6 +582,7 @@ namespace QRApp
 					// The header is patched only after mf is disposed, once GDI+ has finished
 					// writing the file.
 					mf.Dispose();
+					gs.ReleaseHdc(hdc);
 
 					// ビットマップサイズ変更 これをしないとメタファイルのサイズが誤っていて表示されてしまう
 					if (res == true)
@@ -594,8 +595,7 @@ namespace QRApp
 
 						// デバイスサイズ(縮小前の大きさ相当)
 						float aimX = (unitTotal + unitZone * 2) * param.selsize;
-						// Truncated before scaling: 16.25 mm becomes 16, so rclFrame gets 1600 in
-						// 0.01 mm units.
+						// Scaled to 0.01 mm units before truncating: 16.25 mm gives 1625.
 						float aimY = (unitTotal + unitZone * 2) * param.selsize;
 
 						// ファイルサイズ取得
@@ -624,9 +624,9 @@ namespace QRApp
 							fs.Write(data, 0, 4);
 							setByteData32(data, 0);
 							fs.Write(data, 0, 4);
-							setByteData32(data, ((uint)aimX) * 100);
+							setByteData32(data, (uint)(aimX * 100));
 							fs.Write(data, 0, 4);
-							setByteData32(data, ((uint)aimY) * 100);
+							setByteData32(data, (uint)(aimY * 100));
 							fs.Write(data, 0, 4);
 
 
@@ -639,9 +639,9 @@ namespace QRApp
 							fs.Write(data, 0, 4);
 							setByteData32(data, (uint)(bmp.Height - 1) * 100);
 							fs.Write(data, 0, 4);
-							setByteData32(data, ((uint)aimX) * 100);
+							setByteData32(data, (uint)(aimX * 100));
 							fs.Write(data, 0, 4);
-							setByteData32(data, ((uint)aimY) * 100);
+							setByteData32(data, (uint)(aimY * 100));
 							fs.Write(data, 0, 4);
 							fs.Close();
 						}
