@@ -3,7 +3,6 @@
  * the window styles are only kept, and the menu and region calls succeed without changing the
  * window. */
 #include <X11/Xlib.h>
-#include <stdint.h>
 
 #define MAX_STYLES 64
 

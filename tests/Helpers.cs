@@ -59,6 +59,16 @@ static class Helpers
 		return (T)parent.Controls.Find(name, true)[0];
 	}
 
+	/// <summary>
+	/// Shows the text panel with the テキスト button.
+	/// </summary>
+	public static Control showText(Form1 form)
+	{
+		find<Button>(form, "button_text").PerformClick();
+		pump();
+		return find<Control>(form, "param_Text1");
+	}
+
 	public static void type(Control panel, string box, string text)
 	{
 		find<TextBox>(panel, box).Text = text;

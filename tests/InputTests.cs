@@ -10,9 +10,7 @@ public class InputTests
 	public void TypedTextJapaneseIncludedIsWhatTheQRCodeReads()
 	{
 		Form1 form = start();
-		find<Button>(form, "button_text").PerformClick();
-		pump();
-		Control panel = find<Control>(form, "param_Text1");
+		Control panel = showText(form);
 		Assert.True(panel.Visible);
 		Assert.False(find<RadioButton>(form, "radioButton_smartPhone").Enabled);
 		type(panel, "textBox_text", "QRコード作成ツール テスト 123");
@@ -61,8 +59,7 @@ public class InputTests
 	public void InputPastTheRoomIsRefusedAndAnEmptyBoxDrawsNothing()
 	{
 		Form1 form = start();
-		find<Button>(form, "button_text").PerformClick();
-		pump();
+		Control panel = showText(form);
 		QRCode qr = field<QRCode>(form, "mQRCode");
 		// Version 10 at 15% holds 131 kanji.
 		string fits = new string('漢', 131);
@@ -70,7 +67,6 @@ public class InputTests
 		Assert.Equal(-1, qr.SetData(fits + "漢"));
 		Assert.Equal(fits, qr.mData);
 
-		Control panel = find<Control>(form, "param_Text1");
 		type(panel, "textBox_text", "a");
 		Assert.Equal("a", readQR(form));
 		type(panel, "textBox_text", "");

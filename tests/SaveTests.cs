@@ -22,9 +22,7 @@ public class SaveTests
 	public void SavedBitmapReadsBackAndTheNextSaveKeepsItsFolderAndType()
 	{
 		Form1 form = start();
-		find<Button>(form, "button_text").PerformClick();
-		pump();
-		type(find<Control>(form, "param_Text1"), "textBox_text", "保存テスト");
+		type(showText(form), "textBox_text", "保存テスト");
 		AppData data = field<AppData>(form, "mAppData");
 		data.mSaveDlgFileTypeIndex = 2;
 		string dir = newFolder();
@@ -70,9 +68,7 @@ public class SaveTests
 			key.SetValue("dbgmode", 1);
 		}
 		Form1 form = open();
-		find<Button>(form, "button_text").PerformClick();
-		pump();
-		type(find<Control>(form, "param_Text1"), "textBox_text", "デバッグ");
+		type(showText(form), "textBox_text", "デバッグ");
 		string path = Path.Combine(newFolder(), "qr.bmp");
 		Assert.True(field<QRCode>(form, "mQRCode").saveToFile(path, System.DotNetBarcode.SaveFileTypes.BitMap));
 		form.Close();
