@@ -495,6 +495,7 @@ namespace QRApp
 			}
 			reg.closeKey();
 			colorDialog.CustomColors = null;
+			colorDialog.Dispose();
 			return result;
 		}
 

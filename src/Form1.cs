@@ -333,6 +333,7 @@ namespace QRApp
 					Rectangle rect = new Rectangle(5, 0, 400, (int)titleHeight);
 					Image img = QRApp.Properties.Resources.タイトル;
 					g.DrawImage(img, rect, 0, 0, img.Width, img.Height, GraphicsUnit.Pixel);
+					img.Dispose();
 				}
 				{
 					// The pen is 8 px wide and centred on the rectangle edge, so half of it falls
@@ -464,6 +465,7 @@ namespace QRApp
 			// ラジオボタン
 			enableTeleType(isDisableRadio);
 			
+			if (this.mQRCode != null) {
 				this.mQRCode.setCurrent(type);
 				// The refresh is posted, not done here, so it runs after this method returns and
 				// after mCancelMaxSizeMsg has been restored. The LParam of 1 is what keeps the
@@ -472,6 +474,7 @@ namespace QRApp
 					                  NativeConstants.WM_USER + 0,
 					                  (IntPtr)(int)type,
 					                  (IntPtr)(1));
+			}
 			
 			this.mCancelMaxSizeMsg = isCancel;
 		}
@@ -854,6 +857,7 @@ namespace QRApp
 					stringFmt.LineAlignment = StringAlignment.Center;
 					g.DrawString(btn.Text, textFont, textBrush, innerRectBtnF, stringFmt);
 					textBrush.Dispose();
+					stringFmt.Dispose();
 					
 					// マウスオーバーしているかどうか
 					if (isInButton) {

@@ -152,6 +152,7 @@ namespace QRApp
 				// across.
 				mQRLib.QRQuitZone = 4;	// 静寂時間
 				mQRType = type;		// 自身にメンバにもタイプ値を設定
+				res = true;
 			}
 			return res;
 		}
@@ -583,6 +584,7 @@ namespace QRApp
 					// writing the file.
 					mf.Dispose();
 					gs.ReleaseHdc(hdc);
+					gs.Dispose();
 
 					// ビットマップサイズ変更 これをしないとメタファイルのサイズが誤っていて表示されてしまう
 					if (res == true)
@@ -765,6 +767,7 @@ namespace QRApp
 						// Drawing updates the library's inquired version, which SetData compares
 						// with the set version.
 						mQRLib.QRWriteBar(data, 0, 0, unitPixel, g);
+						g.Dispose();
 					}
 				}
 			}while(false);

@@ -51,6 +51,7 @@ namespace QRApp
                 {
                     mWriteMode = write;
                     mSubKey    = subKey;
+                    ret        = true;
                 }
             }
 
@@ -70,6 +71,7 @@ namespace QRApp
                 mRegKey    = null;
                 mSubKey    = null;
                 mWriteMode = false;
+                ret        = true;
             }
 
             return ret;

@@ -12,6 +12,7 @@ public class InputTests
 		Form1 form = start();
 		Control panel = showText(form);
 		Assert.True(panel.Visible);
+		Assert.True(field<QRCode>(form, "mQRCode").updateCurrent());
 		Assert.False(find<RadioButton>(form, "radioButton_smartPhone").Enabled);
 		type(panel, "textBox_text", "QRコード作成ツール テスト 123");
 		Assert.Equal("QRコード作成ツール テスト 123", readQR(form));

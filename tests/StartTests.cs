@@ -75,6 +75,9 @@ public class StartTests
 		data.mCurrentDir = dir;
 		data.mSaveDlgFileTypeIndex = 2;
 		form.Close();
+		Reg reg = new Reg();
+		Assert.True(reg.openKey(AppData.mRegSubKey, false));
+		reg.closeKey();
 
 		form = open();
 		Assert.Equal(Color.FromArgb(0, 100, 0).ToArgb(), field<QRCode>(form, "mQRCode").mQRLib.BarColor.ToArgb());
