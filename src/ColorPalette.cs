@@ -244,8 +244,8 @@ namespace QRApp
 			case 513:
 			{
 				point = PointToClient(System.Windows.Forms.Cursor.Position);
-				int num = hitTest(point);
-				if (num == mNumCustomColor)
+				int hit = hitTest(point);
+				if (hit == mNumCustomColor)
 				{
 					if (showColorDlg(ref mCurrentColor))
 					{
@@ -265,9 +265,9 @@ namespace QRApp
 						updateParetDraw();
 					}
 				}
-				else if (0 <= num && num < mNumCustomColor)
+				else if (0 <= hit && hit < mNumCustomColor)
 				{
-					mCurrentIndex = num;
+					mCurrentIndex = hit;
 					mCurrentColor = mColorList[mCurrentIndex];
 					this.Invalidate();
 					updateParetDraw();
@@ -280,12 +280,12 @@ namespace QRApp
 		private void ColorPalette_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			System.Drawing.Point pt = PointToClient(System.Windows.Forms.Cursor.Position);
-			int num = hitTest(pt);
-			if (num == mNumCustomColor)
+			int hit = hitTest(pt);
+			if (hit == mNumCustomColor)
 			{
 				Cursor = System.Windows.Forms.Cursors.Hand;
 			}
-			else if (0 <= num && num < mNumCustomColor)
+			else if (0 <= hit && hit < mNumCustomColor)
 			{
 				Cursor = System.Windows.Forms.Cursors.Hand;
 			}
@@ -316,21 +316,21 @@ namespace QRApp
 			int result = -1;
 			if (mColorList != null)
 			{
-				int num = 0;
+				int index = 0;
 				while (true)
 				{
-					if (num < mNumCustomColor)
+					if (index < mNumCustomColor)
 					{
-						if (mColorList[num].Equals(color))
+						if (mColorList[index].Equals(color))
 						{
 							break;
 						}
-						num++;
+						index++;
 						continue;
 					}
 					return result;
 				}
-				return num;
+				return index;
 			}
 			return result;
 		}
@@ -347,28 +347,27 @@ namespace QRApp
 
 		private void serialize_customcolor(bool read)
 		{
-			int num = mNumCustomColor;
 			if (mColorList != null)
 			{
 				Reg reg = new Reg(AppData.mRegSubKey, write: true);
-				int num2 = 0;
-				while (num2 < num)
+				int i = 0;
+				while (i < mNumCustomColor)
 				{
-					string valueName = AppData.mRegValueName_CustomColor + num2;
-					int num3 = System.Drawing.ColorTranslator.ToWin32(mColorList[num2]);
+					string valueName = AppData.mRegValueName_CustomColor + i;
+					int win32Color = System.Drawing.ColorTranslator.ToWin32(mColorList[i]);
 					if (read)
 					{
 						// The stored palette value is used as the default, so slots missing from
 						// the registry keep their built-in colour. Values pass through Win32
 						// COLORREF form, which drops alpha.
-						num3 = (int)reg.getValue(valueName, num3);
-						mColorList[num2] = System.Drawing.ColorTranslator.FromWin32(num3);
-						num2++;
+						win32Color = (int)reg.getValue(valueName, win32Color);
+						mColorList[i] = System.Drawing.ColorTranslator.FromWin32(win32Color);
+						i++;
 					}
 					else
 					{
-						reg.setValue(valueName, num3);
-						num2++;
+						reg.setValue(valueName, win32Color);
+						i++;
 					}
 				}
 				reg.closeKey();
@@ -392,40 +391,40 @@ namespace QRApp
 			System.Drawing.Graphics graphics = e.Graphics;
 			if (mColorList != null)
 			{
-				int num = 2;
+				int penWidth = 2;
 				int numColorX = getNumColorX();
 				int numColorY = getNumColorY();
-				System.Drawing.Rectangle r = new System.Drawing.Rectangle(button_area.Left, button_area.Top, button_area.Width, button_area.Height);
+				System.Drawing.Rectangle areaRect = new System.Drawing.Rectangle(button_area.Left, button_area.Top, button_area.Width, button_area.Height);
 				System.Drawing.SolidBrush solidBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(230, 240, 250));
-				graphics.FillRectangle(solidBrush, r);
+				graphics.FillRectangle(solidBrush, areaRect);
 				solidBrush.Dispose();
 				for (int i = 0; i < numColorY; i++)
 				{
 					for (int j = 0; j < numColorX; j++)
 					{
-						int num2 = j + i * 10;
+						int index = j + i * numColorX;
 						// The selected swatch gets a darker border: 200 − 70 = 130 grey.
-						int num3 = (num2 == mCurrentIndex) ? (-70) : 0;
+						int shade = (index == mCurrentIndex) ? (-70) : 0;
 						System.Drawing.Rectangle colorRect = getColorRect(j, i);
-						System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(200 + num3, 200 + num3, 200 + num3), num);
+						System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(200 + shade, 200 + shade, 200 + shade), penWidth);
 						graphics.DrawRectangle(pen, colorRect);
 						pen.Dispose();
 						// The fill is inset by pen width + 1 = 3 on each side, so a 23-pixel cell
 						// gets a 17-pixel fill.
-						System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(colorRect.Left + num + 1, colorRect.Top + num + 1, colorRect.Width - (num + 1) * 2, colorRect.Height - (num + 1) * 2);
-						System.Drawing.SolidBrush solidBrush2 = new System.Drawing.SolidBrush(mColorList[num2]);
-						graphics.FillRectangle(solidBrush2, rectangle);
-						solidBrush2.Dispose();
+						System.Drawing.Rectangle fillRect = new System.Drawing.Rectangle(colorRect.Left + penWidth + 1, colorRect.Top + penWidth + 1, colorRect.Width - (penWidth + 1) * 2, colorRect.Height - (penWidth + 1) * 2);
+						System.Drawing.SolidBrush colorBrush = new System.Drawing.SolidBrush(mColorList[index]);
+						graphics.FillRectangle(colorBrush, fillRect);
+						colorBrush.Dispose();
 					}
 				}
 				System.Drawing.Rectangle editColorRect = getEditColorRect();
-				System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.FromArgb(200, 200, 200), num);
-				graphics.DrawRectangle(pen2, editColorRect);
-				pen2.Dispose();
-				System.Drawing.Rectangle r2 = new System.Drawing.Rectangle(editColorRect.Left + num + 1, editColorRect.Top + num + 1, editColorRect.Width - (num + 1) * 2, editColorRect.Height - (num + 1) * 2);
-				System.Drawing.SolidBrush solidBrush3 = new System.Drawing.SolidBrush(mCurrentColor);
-				graphics.FillRectangle(solidBrush3, r2);
-				solidBrush3.Dispose();
+				System.Drawing.Pen editPen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(200, 200, 200), penWidth);
+				graphics.DrawRectangle(editPen, editColorRect);
+				editPen.Dispose();
+				System.Drawing.Rectangle editFillRect = new System.Drawing.Rectangle(editColorRect.Left + penWidth + 1, editColorRect.Top + penWidth + 1, editColorRect.Width - (penWidth + 1) * 2, editColorRect.Height - (penWidth + 1) * 2);
+				System.Drawing.SolidBrush editBrush = new System.Drawing.SolidBrush(mCurrentColor);
+				graphics.FillRectangle(editBrush, editFillRect);
+				editBrush.Dispose();
 			}
 		}
 
@@ -445,16 +444,16 @@ namespace QRApp
 			int numColorY = getNumColorY();
 			if (0 <= pos_x && pos_x < numColorX && 0 <= pos_y && pos_y < numColorY)
 			{
-				int num = 3;
-				int num2 = 3;
+				int marginX = 3;
+				int marginY = 3;
 				// Cells split the area minus a 3-pixel margin. With the designer size (Left 21,
 				// Width 269), cell 0 spans x 24 to 47 and cell 1 spans x 50 to 74, leaving a
 				// 3-pixel gap.
-				int num3 = button_colorarea.Left + num + pos_x * (button_colorarea.Width - num) / numColorX;
-				int num4 = button_colorarea.Left + (pos_x + 1) * (button_colorarea.Width - num) / numColorX;
-				int num5 = button_colorarea.Top + num2 + pos_y * (button_colorarea.Height - num2) / numColorY;
-				int num6 = button_colorarea.Top + (pos_y + 1) * (button_colorarea.Height - num2) / numColorY;
-				return new System.Drawing.Rectangle(num3, num5, num4 - num3, num6 - num5);
+				int left = button_colorarea.Left + marginX + pos_x * (button_colorarea.Width - marginX) / numColorX;
+				int right = button_colorarea.Left + (pos_x + 1) * (button_colorarea.Width - marginX) / numColorX;
+				int top = button_colorarea.Top + marginY + pos_y * (button_colorarea.Height - marginY) / numColorY;
+				int bottom = button_colorarea.Top + (pos_y + 1) * (button_colorarea.Height - marginY) / numColorY;
+				return new System.Drawing.Rectangle(left, top, right - left, bottom - top);
 			}
 			return new System.Drawing.Rectangle(0, 0, 0, 0);
 		}
@@ -468,27 +467,27 @@ namespace QRApp
 		{
 			bool result = false;
 			Reg reg = new Reg(AppData.mRegSubKey, write: true);
-			int num = 16;
-			int[] array = new int[num];
-			for (int i = 0; i < num; i++)
+			int numDlgColor = 16;
+			int[] customColors = new int[numDlgColor];
+			for (int i = 0; i < numDlgColor; i++)
 			{
 				string valueName = AppData.mRegValueName_CustomColor_ColDlg + i;
 				// 16777215 is white in COLORREF form, used for any unset custom-colour slot.
-				array[i] = (int)reg.getValue(valueName, 16777215);
+				customColors[i] = (int)reg.getValue(valueName, 16777215);
 			}
 			System.Windows.Forms.ColorDialog colorDialog = new System.Windows.Forms.ColorDialog();
 			colorDialog.AllowFullOpen = true;
 			colorDialog.ShowHelp = true;
 			colorDialog.Color = color;
-			colorDialog.CustomColors = array;
+			colorDialog.CustomColors = customColors;
 			// The dialog's custom colours are written back, and `color` is changed, only when the
 			// user presses OK.
 			if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				for (int j = 0; j < num; j++)
+				for (int j = 0; j < numDlgColor; j++)
 				{
-					string valueName2 = AppData.mRegValueName_CustomColor_ColDlg + j;
-					reg.setValue(valueName2, colorDialog.CustomColors[j]);
+					string valueName = AppData.mRegValueName_CustomColor_ColDlg + j;
+					reg.setValue(valueName, colorDialog.CustomColors[j]);
 				}
 				color = colorDialog.Color;
 				result = true;
@@ -519,10 +518,8 @@ namespace QRApp
 					System.Drawing.Rectangle colorRect = getColorRect(k, j);
 					if (isInRect(colorRect, pt))
 					{
-						// The row stride of 10 must match getNumColorX; 10 × 3 = 30 fills every
-						// slot of mColorList.
-						int num = k + j * 10;
-						return num;
+						// 10 × 3 = 30 fills every slot of mColorList.
+						return k + j * numColorX;
 					}
 				}
 			}
@@ -546,7 +543,7 @@ namespace QRApp
 			{
 				mQRCode.mQRLib.BarColor = mCurrentColor;
 				// The message is posted, so the main window redraws after this handler returns.
-				Win32APIs.PostMessage(mForm.Handle, 1024u, new System.IntPtr(-1), new System.IntPtr(1L));
+				Win32APIs.PostMessage(mForm.Handle, NativeConstants.WM_USER, new System.IntPtr(-1), new System.IntPtr(1L));
 			}
 		}
 
