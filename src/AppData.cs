@@ -19,18 +19,18 @@ namespace QRApp
         public int mSaveDlgFileTypeIndex = 1;
 
         public void load() {
-            serialize_customcolor(true);
+            serialize_settings(true);
         }
 
         public void save() {
-            serialize_customcolor(false);
+            serialize_settings(false);
         }
 
         /// <summary>
         /// One routine handles both directions so each value name is paired with the same field in
         /// load and save. On read, the field's current value is the default when nothing is stored.
         /// </summary>
-        void serialize_customcolor(bool read) {
+        void serialize_settings(bool read) {
             Reg reg = new Reg(mRegSubKey, true);
             // This is computed before the read so the existing colour serves as the default.
             int qrColor = System.Drawing.ColorTranslator.ToWin32(mQRColor);
