@@ -58,8 +58,8 @@ namespace QRApp
 			// Clearing WS_BORDER and WS_DLGFRAME removes the frame and caption. WndProc and
 			// Form1_Paint then supply the dragging and the painted title and border.
 			uint WindowStyle = Win32APIs.GetWindowLong(this.Handle, NativeConstants.GWL_STYLE);
-			WindowStyle &= ~((uint)NativeConstants.WS_BORDER |
-			                 (uint)NativeConstants.WS_DLGFRAME);
+			WindowStyle &= ~(NativeConstants.WS_BORDER |
+			                 NativeConstants.WS_DLGFRAME);
 			Win32APIs.SetWindowLong(this.Handle, NativeConstants.GWL_STYLE, WindowStyle);
 			
 			IntPtr hSysMenu;
@@ -330,7 +330,7 @@ namespace QRApp
 				// 枠の描画
 				g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 				{
-					Rectangle rect = new Rectangle(5, 0, 400, (int)titleHeight);
+					Rectangle rect = new Rectangle(5, 0, 400, titleHeight);
 					Image img = QRApp.Properties.Resources.タイトル;
 					g.DrawImage(img, rect, 0, 0, img.Width, img.Height, GraphicsUnit.Pixel);
 					img.Dispose();

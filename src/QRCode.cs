@@ -250,7 +250,6 @@ namespace QRApp
 
 				// 一時ファイルを作って保存
 				String path = Path.GetTempFileName();
-				String temp = Path.GetTempPath();
 				if (path != null)
 				{
 					if (saveEmf(path) == true)
